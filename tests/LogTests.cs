@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using Logging;
+using Xunit;
+
+public class LogTests
+{
+	private readonly StringWriter output = new StringWriter { NewLine = "\n" };
+	private readonly StringWriter errors = new StringWriter { NewLine = "\n" };
+
+	public LogTests()
+	{
+		Console.SetOut(output);
+		Console.SetError(errors);
+	}
+
+	[Fact]
+	public void mainPrintsItsClass()
+	{
+		Log.Main();
+		Assert.Equal("Logging.Log\n", output.ToString());
+	}
+
+	[Fact]
+	public void eachLevelWritesWithCallingClass()
+	{
+		Log.trace("a");
+		Log.debug("b");
+		Log.info("c");
+		Log.warn("d");
+		Log.error("e");
+		Log.fatal("f");
+		Assert.Equal("[Trace] [LogTests] a\n[Debug] [LogTests] b\nc[LogTests] \n[Fatal] [LogTests] f\n", output.ToString());
+		Assert.Equal("d[LogTests] \ne[LogTests] \n", errors.ToString());
+	}
+
+	[Fact]
+	public void exceptionsWriteTheirText()
+	{
+		Exception ex = new FormatException("bad-number");
+		Log.error(ex);
+		Assert.Equal("System.FormatException: bad-number[LogTests] \n", errors.ToString());
+	}
+}
