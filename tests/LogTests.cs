@@ -12,6 +12,7 @@ public class LogTests
 	{
 		Console.SetOut(output);
 		Console.SetError(errors);
+		Log.setLogLevel(Log.Level.TRACE);
 	}
 
 	[Fact]
@@ -40,5 +41,17 @@ public class LogTests
 		Exception ex = new FormatException("bad-number");
 		Log.error(ex);
 		Assert.Equal("System.FormatException: bad-number[LogTests] \n", errors.ToString());
+	}
+
+	[Fact]
+	public void levelsBelowTheSetLevelAreNotWritten()
+	{
+		Log.setLogLevel(Log.Level.WARN);
+		Log.info("i");
+		Log.warn("w");
+		Log.setLogLevel(Log.Level.OFF);
+		Log.fatal("f");
+		Assert.Equal("", output.ToString());
+		Assert.Equal("w[LogTests] \n", errors.ToString());
 	}
 }

@@ -115,6 +115,7 @@ namespace Logging
 
 		private static void log_internal(string message, Log.Level level)
 		{
+			if (level < logLevel) return;
 			switch (level) {
 			case Log.Level.WARN:
 				UnityEngine.Debug.LogWarning (message);
