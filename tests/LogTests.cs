@@ -40,7 +40,10 @@ public class LogTests
 	{
 		Exception ex = new FormatException("bad-number");
 		Log.error(ex);
+		Log.debug(ex);
+		Log.fatal(ex);
 		Assert.Equal("System.FormatException: bad-number[LogTests] \n", errors.ToString());
+		Assert.Equal("[Debug] [LogTests] System.FormatException: bad-number\n[Fatal] [LogTests] System.FormatException: bad-number\n", output.ToString());
 	}
 
 	[Fact]

@@ -56,7 +56,7 @@ namespace Logging
 
 		public static void debug(System.Exception ex)
 		{
-			throw new InvalidOperationException("Not implemented yet!");
+			log_internal("[Debug] " + "[" + getCallingClass(1) + "] " + ex, Log.Level.DEBUG);
 		}
 
 		/*
@@ -85,7 +85,7 @@ namespace Logging
 
 		public static void fatal(System.Exception ex)
 		{
-			throw new InvalidOperationException("Not implemented yet!");
+			log_internal("[Fatal] " + "[" + getCallingClass(1) + "] " + ex, Log.Level.FATAL);
 		}
 
 		/*
